@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
-using CardReader.tools;
 using log4net;
 using MetroFramework;
 
