@@ -228,11 +228,11 @@ namespace CardReader
         private readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         /// <summary>
-        /// ApplicationBase is expected to end with a separator, so plain concatenation yields the
-        /// cache folder under the program directory.
+        /// The cache folder under the program directory, ended by the platform's separator so that
+        /// file names can be appended to it.
         /// </summary>
         private readonly string cacheDir =
-            AppDomain.CurrentDomain.SetupInformation.ApplicationBase + @"cache\";
+            Path.Combine(AppDomain.CurrentDomain.SetupInformation.ApplicationBase, "cache") + Path.DirectorySeparatorChar;
 
         private CardInfoEntity CardInfo;
 
@@ -263,8 +263,8 @@ namespace CardReader
                     //设备连接成功设置保存未可用
                     SaveBtn.Enabled = true;
                     // A new CardInfo is created for each successful connection, carrying the
-                    // device serial number. Card reads fill this same object rather than replacing
-                    // it.
+                    // device serial number. A successful read fills this object; a failed read
+                    // replaces it with an empty one that keeps the serial number.
                     CardInfo = new CardInfoEntity {Sn = DeviceId};
 
                     Sn_Lab.Text = $@"SN：{DeviceId}";
@@ -439,6 +439,7 @@ namespace CardReader
 
             else
             {
+                CardInfo = new CardInfoEntity {Sn = DeviceId};
                 ClearData();
             }
         }
