@@ -27,10 +27,10 @@ namespace CardReader
                     string destination = Settings.Default.Destination;
                     IDestinationConfiguration destinationConfiguration = new SapConnection();
                     destinationConfiguration.GetParameters(destination);
-                    // The destination is registered and fetched only when the manager has none
-                    // under this name; otherwise rfcDestination stays null, so TestConnection
-                    // returns false and SendData throws.
-                    if (RfcDestinationManager.TryGetDestination(destination) == null)
+                    // A destination the manager already knows under this name is used as it is;
+                    // otherwise the configuration is registered and the destination fetched.
+                    rfcDestination = RfcDestinationManager.TryGetDestination(destination);
+                    if (rfcDestination == null)
                     {
                         RfcDestinationManager.RegisterDestinationConfiguration(destinationConfiguration);
                         rfcDestination = RfcDestinationManager.GetDestination(destination);

@@ -198,8 +198,14 @@ namespace CardReader.Tests
                 using (new TestSapSystem())
                 {
                     window.Click("linkLabel1");
+                    // As in a new ConnectInterface whose destination the manager already knows.
+                    foreach (var field in new[] {"Instance", "rfcDestination"})
+                    {
+                        typeof(ConnectInterface).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+                    }
+                    window.Click("linkLabel1");
                 }
-                Assert.Equal("提示|SAP连接正常", window.Boxes.Single());
+                Assert.Equal(new[] {"提示|SAP连接正常", "提示|SAP连接正常"}, window.Boxes);
 
                 var error = Assert.Throws<TargetInvocationException>(() => window.Click("linkLabel1"));
                 Assert.StartsWith("Connection Failure Error: ", error.InnerException.Message);
