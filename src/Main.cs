@@ -296,11 +296,12 @@ namespace CardReader
         }
 
         /// <summary>
-        /// This clears the displayed fields and disables sending. The static connection flags and
-        /// Port are left as they are.
+        /// This closes the reader, clears the displayed fields and disables sending. The static
+        /// connection flags and Port are left as they are.
         /// </summary>
         private void DeviceDisConnect()
         {
+            CloseComm();
             ClearData();
             SaveBtn.Enabled = false;
         }
@@ -411,9 +412,8 @@ namespace CardReader
                 IDpictureBox.LoadAsync(cacheDir +@"zp.jpg");
                 // cacheDir is absolute, so Path.Combine returns photoPath unchanged. This only
                 // works if the export above actually wrote the file; otherwise the Bitmap
-                // constructor throws.
-                var pic = new Bitmap(Path.Combine(cacheDir,photoPath));//load the image file
-
+                // constructor throws. The bitmap is disposed so that the file is not held open.
+                using (var pic = new Bitmap(Path.Combine(cacheDir,photoPath)))//load the image file
                 using (var ms = new MemoryStream())
                 {
                     //将图片以Jpeg格式存入缓存内存流对象ms

@@ -74,6 +74,12 @@ int InitCommExt(void)
     return opened ? 1001 : 0;
 }
 
+int CloseComm(void)
+{
+    opened = 0;
+    return 1;
+}
+
 int GetSAMID(char *samid)
 {
     char line[FIELD_SIZE] = "";
