@@ -64,7 +64,7 @@ namespace SapServer
                         }
                     }
                 }
-                catch (Exception ex) when (ex is SocketException || ex is ObjectDisposedException)
+                catch (Exception ex) when (ex is SocketException || ex is ObjectDisposedException || ex is InvalidOperationException)
                 {
                     // Dispose stopped the listener.
                 }
