@@ -41,116 +41,116 @@ namespace CardReader
 
         private const string Library = "termb.dll";
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int InitComm(int port);//com - 通讯端口 1001 - USB,1-26:串口
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int InitCommExt();    //自动搜索连接
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int CloseComm();  //关闭设备
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int Authenticate();   //卡认证
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         public static extern int Read_Content(int index);  //读卡数据，同时包含读老卡功能
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         public static extern int ReadContent(int index);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int GetSAMID(StringBuilder SAMID); //读设备标识号
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int GetSAMIDEx(StringBuilder SAMID);  //DG4-II SAM 版读设备的ID号
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int GetBmpPhoto(String PhotoPath);  //取屏显位图并保存到bmp文件
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int GetBmpPhotoToMem(byte[] imageData, int cbImageData); //存储到数组
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int GetBmpPhotoExt();   //通过JPEG转码方式
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int Reset_SAM();   //复位设备
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int GetSAMStatus();   //获取设备状态
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int GetCardInfo(int index, StringBuilder value);
 
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int ExportCardImageV();  //竖版
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int ExportCardImageH();
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int SetTempDir(String DirPath);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int GetTempDir(StringBuilder path, int cbPath);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern void GetPhotoJPGPathName(StringBuilder path, int cbPath);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int SetPhotoJPGPathName(String path);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int SetCardJPGPathNameV(String path);
 
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int GetCardJPGPathNameV(StringBuilder path, int cbPath);
 
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int SetCardJPGPathNameH(String path);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int GetCardJPGPathNameH(StringBuilder path, int cbPath);
 
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int getName(StringBuilder data, int cbData);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int getSex(StringBuilder data, int cbData);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int getNation(StringBuilder data, int cbData);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int getBirthdate(StringBuilder data, int cbData);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int getAddress(StringBuilder data, int cbData);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int getIDNum(StringBuilder data, int cbData);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int getIssue(StringBuilder data, int cbData);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int getEffectedDate(StringBuilder data, int cbData);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int getExpiredDate(StringBuilder data, int cbData);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int getBMPPhotoBase64(StringBuilder data, int cbData);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int getJPGPhotoBase64(StringBuilder data, int cbData);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int getJPGCardBase64V(StringBuilder data, int cbData);//正面
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int getJPGCardBase64H(StringBuilder data, int cbData);//反面
 
 
@@ -158,7 +158,7 @@ namespace CardReader
         为了某些特殊需求 设备提供了一些HID控制功能
         函数参数nVoice:1控制音量减低,0正常音量
         */
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int HIDVoice(int nVoice);
 
         /*
@@ -187,37 +187,37 @@ namespace CardReader
         11: 验证卡片失败
         12: 设备回送数据与预期不符 */
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int IC_SetDevNum(int iPort, StringBuilder data, int cbdata);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int IC_GetDevNum(int iPort, StringBuilder data, int cbdata);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int IC_GetDevVersion(int iPort, StringBuilder data, int cbdata);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int IC_WriteData(int iPort, int keyMode, /* keyA*/ int sector, int idx, StringBuilder key, StringBuilder data, int cbdata, ref int snr);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int IC_ReadData(int iPort, int keyMode, int sector, int idx, StringBuilder key, StringBuilder data, int cbdata, ref int snr);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int IC_GetICSnr(int iPort, ref int snr);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int IC_GetIDSnr(int iPort, StringBuilder data, int cbdata);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int getEnName(StringBuilder data, int cbdata);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int getCnName(StringBuilder data, int cbdata);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int getPassNum(StringBuilder data, int cbdata);
 
-        [DllImport("termb.dll")]
+        [DllImport(Library)]
         private static extern int getVisaTimes();//签发次数
 
         /// <summary>
