@@ -250,10 +250,10 @@ namespace CardReader
             {
                 // A positive return is taken as the connected port and stored. Zero or a negative
                 // value means no reader was found.
-                var droweReturn = InitCommExt();
-                if (droweReturn > 0)
+                var port = InitCommExt();
+                if (port > 0)
                 {
-                    Port = droweReturn;
+                    Port = port;
                     IsConnected = true;
 
                     var builder = new StringBuilder(cbDataSize);
@@ -400,10 +400,10 @@ namespace CardReader
                 // The photo file is named after the ID number, so each card gets its own file in
                 // cacheDir. SetPhotoJPGPathName must run before GetBmpPhotoExt, because the export
                 // writes to the path set here.
-                var photoPath = $"{cacheDir}{CardInfo.IDCardNum}{".jpg"}";
+                var photoPath = $"{cacheDir}{CardInfo.IDCardNum}.jpg";
                 log.DebugFormat("cacheDir => {0}", cacheDir);
                 log.DebugFormat("photoPath => {0}", photoPath);
-                var size = SetPhotoJPGPathName(photoPath);
+                SetPhotoJPGPathName(photoPath);
                 GetBmpPhotoExt();
 
                 // The preview is loaded from the fixed name zp.jpg in cacheDir, not from
@@ -430,10 +430,9 @@ namespace CardReader
                     ms.Close();//关闭流
 
                     //通过System提供的Convert把位图字节数组转化为Base64字符串
-                    var strbaser64 = Convert.ToBase64String(arr);
                     // The photo is sent as a Base64 string of JPEG bytes re-encoded from the
                     // bitmap, so it is never the raw file read from disk.
-                    CardInfo.Photo = strbaser64;
+                    CardInfo.Photo = Convert.ToBase64String(arr);
                 }
             }
 
